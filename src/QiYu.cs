@@ -1,15 +1,7 @@
 using ConchShip.EventConfig.Taiwu;
-using GameData.Domains.Adventure;
-using GameData.Domains.DomainEvent;
-using GameData.Domains.Item;
-using GameData.Domains.Map;
 using GameData.Domains.Mod;
-using GameData.Domains.Relation;
-using GameData.Domains.TaiwuEvent.DisplayEvent;
 using GameData.Domains.TaiwuEvent.EventHelper;
-using GameData.Domains.TaiwuEvent.EventOption;
 using GameData.Domains;
-using GameData.Domains.Item.Display;
 using HarmonyLib;
 using System.Text.Json;
 using TaiwuModdingLib.Core.Plugin;
