@@ -351,9 +351,9 @@ namespace QiYu
         {
             // These three patches stay applied for the whole session. Each one checks its static
             // flag on every call, so switching an option off needs no unpatching.
-            HarmonyInstance.PatchAll(typeof(EventHelper_RoleHasAliveSpouse_Patch));
-			HarmonyInstance.PatchAll(typeof(EventHelper_SetAdventureParameter_Patch));
-			HarmonyInstance.PatchAll(typeof(ModDomain_Patch));
+            HarmonyInstance.CreateClassProcessor(typeof(EventHelper_RoleHasAliveSpouse_Patch)).Patch();
+			HarmonyInstance.CreateClassProcessor(typeof(EventHelper_SetAdventureParameter_Patch)).Patch();
+			HarmonyInstance.CreateClassProcessor(typeof(ModDomain_Patch)).Patch();
 		}
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace QiYu
 			// Initialize, so its prefixes are applied once the event packages holding their target
 			// classes have been loaded.
 			Harmony harmony = new Harmony("QiYu event");
-			harmony.PatchAll(typeof(FemaleTaiwu));
+			harmony.CreateClassProcessor(typeof(FemaleTaiwu)).Patch();
 		}
 	}
 

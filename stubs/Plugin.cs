@@ -1,5 +1,4 @@
-// Stand-in for the game's backend: the plug-in base that the game loads, and the PatchAll(Type)
-// member that the game's Harmony offers, handed on to Lib.Harmony.
+// Stand-in for the game's backend: the plug-in base that the game loads.
 using System;
 using HarmonyLib;
 
@@ -23,21 +22,5 @@ namespace TaiwuModdingLib.Core.Plugin
 		public abstract void Initialize();
 
 		public abstract void OnModSettingUpdate();
-	}
-}
-
-namespace HarmonyLib
-{
-	// HarmonyExtensions
-	public static class HarmonyExtensions
-	{
-		/// <summary>
-		/// Applies the patches of one class: its class-level [HarmonyPatch], or the [HarmonyPatch]
-		/// of each of its methods.
-		/// </summary>
-		public static void PatchAll(this Harmony harmony, Type type)
-		{
-			harmony.CreateClassProcessor(type).Patch();
-		}
 	}
 }
