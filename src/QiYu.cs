@@ -378,8 +378,7 @@ namespace QiYu
 			// FemaleTaiwu is patched only here, after LoadAllEventPackages has run, rather than in
 			// Initialize, so its prefixes are applied once the event packages holding their target
 			// classes have been loaded.
-			Harmony harmony = new Harmony("QiYu event");
-			harmony.CreateClassProcessor(typeof(FemaleTaiwu)).Patch();
+			new Harmony("QiYu event").CreateClassProcessor(typeof(FemaleTaiwu)).Patch();
 		}
 	}
 
